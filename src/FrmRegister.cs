@@ -110,7 +110,8 @@ namespace JRename
 
         private void FrmRegister_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (!State)
+            // Application.Exit raises FormClosing again; under Mono that call would recurse.
+            if (!State && e.CloseReason != CloseReason.ApplicationExitCall)
             {
                 Application.Exit();
             }
