@@ -86,14 +86,12 @@ namespace JRename
                     MessageBox.Show("请输入注册码！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                // This is an exact, case-sensitive match on the untrimmed text, while the empty
-                // check above trims, so surrounding spaces make a key fail.
-                if (txtRegisterKey.Text == _codeGenerator.GenerateCode())
+                if (txtRegisterKey.Text.Trim() == _codeGenerator.GenerateCode())
                 {
                     MessageBox.Show("注册成功，请重新打开软件！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     // The key is written only after the user dismisses the success box, and it
                     // takes effect on the next start, not in this session.
-                    RegistryHelper.CreateOrSetRegistryKey(AppHelper.REG_PATH_FULL, AppHelper.REG_KEY_KEY, txtRegisterKey.Text);
+                    RegistryHelper.CreateOrSetRegistryKey(AppHelper.REG_PATH_FULL, AppHelper.REG_KEY_KEY, txtRegisterKey.Text.Trim());
                     Close();
                 }
                 else
