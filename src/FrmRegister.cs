@@ -46,8 +46,6 @@ namespace JRename
             txtRegisterKey.Text = string.Empty;
         }
 
-       //检查是否已注册
-
         private void FrmRegister_Load(object sender, EventArgs e)
         {
             CheckRegister();
