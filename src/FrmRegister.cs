@@ -70,7 +70,7 @@ namespace JRename
                 // The trial-time value must exist and be stored as an int, because the unboxing
                 // cast throws otherwise and nothing here catches it.
                 int useTime = (int)RegistryHelper.GetRegistryKeyValue(AppHelper.REG_PATH_FULL, AppHelper.REG_KEY_TIME);
-                lbRegState.Text = string.Concat("试用中！已运行", useTime, "天，免费试用期" + AppHelper.MAX_USE_TIME + "天！");
+                lbRegState.Text = "试用中！已运行" + useTime + "天，免费试用期" + AppHelper.MAX_USE_TIME + "天！";
             }
         }
 
